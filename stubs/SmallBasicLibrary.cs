@@ -32,7 +32,7 @@ namespace Microsoft.SmallBasic.Library {
         private static readonly System.Collections.Generic.List<System.Action<System.Drawing.Graphics>> drawings =
             new System.Collections.Generic.List<System.Action<System.Drawing.Graphics>>();
 
-        internal static System.Windows.Forms.Form Window {
+        private static System.Windows.Forms.Form Window {
             get {
                 if (form == null || form.IsDisposed) {
                     drawings.Clear();
